@@ -1,0 +1,30 @@
+using System;
+
+using System.Runtime.InteropServices;
+namespace evdelin {
+    /// <summary>
+    /// Owns a native transaction reference, and Dispose releases it.
+    /// </summary>
+    internal class LinkshareCreationTransactionCppProxy : LinkshareCreationTransaction, IDisposable {
+        private readonly blx _cppRefHandle;
+        public void NoOp() {
+        }
+        /// <summary>
+        /// The handle is released only on an explicit Dispose, never when disposing is false.
+        /// </summary>
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+            if (disposing) {
+                try {
+                } finally {
+                    _cppRefHandle.Dispose();
+                }
+            }
+        }
+        public void Dispose() {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+            // Keeps this wrapper alive until SuppressFinalize has returned.
+            GC.KeepAlive(this);
+        }
+    }
+}

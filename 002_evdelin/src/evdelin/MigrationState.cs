@@ -1,0 +1,15 @@
+namespace evdelin;
+
+/// <summary>
+/// Integer values cross to the native core; keep member order.
+/// </summary>
+public enum MigrationState
+{
+	Unqualified,
+	Qualified,
+	Migrated,
+	Skipped,
+	RetryNeeded,
+	VersionTooLowBeforeMigration,
+	VersionTooLowAfterMigration
+}

@@ -1,0 +1,40 @@
+namespace evdelin
+{
+    public abstract class OptionalNodeTransaction
+    {
+        public abstract System.Threading.Tasks.Task<evdelin.Result<evdelin.Node>> Result();
+        public abstract void Cancel();
+        public abstract void AttachProgressListener(evdelin.ProgressListener listener);
+        internal static unsafe evdelin.OptionalNodeTransaction FromCppOpt(std.OptionalNodeTransactionPtr* cpp)
+        {
+            int num;
+            // The first eight bytes hold the native pointer; zero means no transaction, and
+            // callers get null rather than a proxy.
+            if (*(long*)cpp != 0)
+            {
+                num = 1;
+            }
+            else
+            {
+                num = 0;
+            }
+
+            if (num == 0)
+            {
+                return default(evdelin.OptionalNodeTransaction);
+            }
+
+            return evdelin.CppInterop.CreateOptionalNodeTransactionProxy(cpp);
+        }
+
+        internal static unsafe evdelin.OptionalNodeTransaction FromCpp(std.OptionalNodeTransactionPtr* cpp)
+        {
+            // Forwards unchanged, so an empty native value also yields null here.
+            return evdelin.OptionalNodeTransaction.FromCppOpt(cpp);
+        }
+
+        public OptionalNodeTransaction()
+        {
+        }
+    }
+}

@@ -1,0 +1,44 @@
+#nullable disable
+
+namespace ralveria {
+    /// <summary>
+    /// Link details as read back: secret, expiry and secure code. Both arrays are stored by
+    /// reference, not copied.
+    /// </summary>
+    [System.Serializable()]
+    public class LinkshareInfo {
+        private byte[] _linkSecret;
+        private long _expirationDate;
+        private byte[] _secureCode;
+        public byte[] LinkSecret {
+            get {
+                return _linkSecret;
+            }
+        }
+        public long ExpirationDate {
+            get {
+                return this._expirationDate;
+            }
+        }
+        public byte[] SecureCode {
+            get {
+                return _secureCode;
+            }
+        }
+        public LinkshareInfo(byte[] linkSecret, long expirationDate, byte[] secureCode) {
+            this._linkSecret = linkSecret;
+            this._expirationDate = expirationDate;
+            this._secureCode = secureCode;
+        }
+        public override string ToString() {
+            byte[] __cs_tmpLinkSecret = _linkSecret;
+            long __cs_tmpExpirationDate = _expirationDate;
+            byte[] __cs_tmpSecureCode = _secureCode;
+            // The arrays are formatted by type name only, so neither the secret nor the code
+            // appears in the output.
+            string __cs_retString = System.String.Format("LinkshareInfo {{LinkSecret{0}, ExpirationDate{1}, SecureCode{2}}}", __cs_tmpLinkSecret, __cs_tmpExpirationDate, __cs_tmpSecureCode);
+            System.GC.KeepAlive(this);
+            return __cs_retString;
+        }
+    }
+}

@@ -1,0 +1,34 @@
+#nullable disable
+
+namespace ralveria {
+    /// <summary>
+    /// Result of unlocking a link: the journal id it grants and when that access expires.
+    /// </summary>
+    [System.Serializable()]
+    public class LinkshareUnlockResult {
+        private ralveria.Uuid _journalId;
+        private long _expirationDate;
+        public ralveria.Uuid JournalId {
+            get {
+                return _journalId;
+            }
+        }
+        public long ExpirationDate {
+            get {
+                return this._expirationDate;
+            }
+        }
+        public LinkshareUnlockResult(ralveria.Uuid journalId, long expirationDate) {
+            this._journalId = journalId;
+            this._expirationDate = expirationDate;
+        }
+        public override string ToString() {
+            ralveria.Uuid __cs_tmpJournalId = _journalId;
+            long __cs_tmpExpirationDate = _expirationDate;
+            // Only the id and expiry are formatted; this type holds no byte arrays.
+            string __cs_retString = System.String.Format("LinkshareUnlockResult {{JournalId{0}, ExpirationDate{1}}}", __cs_tmpJournalId, __cs_tmpExpirationDate);
+            System.GC.KeepAlive(this);
+            return __cs_retString;
+        }
+    }
+}
