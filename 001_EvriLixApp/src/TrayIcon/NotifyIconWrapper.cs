@@ -75,7 +75,7 @@ public sealed class NotifyIconWrapper : IDisposable
                 return;
             }
 
-            var currentExecutablePath = Environment.ProcessPath;
+            var currentExecutablePath = Application.ExecutablePath;
             foreach (var subKeyName in settingsKey.GetSubKeyNames())
             {
                 using var iconKey = settingsKey.OpenSubKey(subKeyName, writable: true);

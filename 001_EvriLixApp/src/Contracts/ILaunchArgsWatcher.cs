@@ -1,0 +1,6 @@
+namespace EvriLix.App.Contracts;
+
+public interface ILaunchArgsWatcher
+{
+    void StartWatching();
+}

@@ -1,0 +1,6 @@
+namespace EvriLix.FileTreeModule.Contracts;
+
+public interface IFileTreeVersionManager
+{
+    Task ReadLastSyncedTreeVersions();
+}

@@ -1,0 +1,6 @@
+namespace EvriLix.FileTreeModule.Contracts;
+
+public interface IReconcileInitiator
+{
+    void Start();
+}

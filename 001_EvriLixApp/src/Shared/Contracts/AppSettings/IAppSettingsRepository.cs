@@ -1,0 +1,5 @@
+namespace EvriLix.Shared.Contracts.AppSettings;
+
+public interface IAppSettingsRepository
+{
+}

@@ -1,0 +1,6 @@
+namespace EvriLix.Shared.Contracts.Authentication;
+
+public interface ICurrentUserManager
+{
+    Task RefreshUserSubscription(bool forceRefresh, CancellationToken cancellationToken);
+}

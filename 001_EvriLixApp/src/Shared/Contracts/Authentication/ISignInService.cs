@@ -1,0 +1,6 @@
+namespace EvriLix.Shared.Contracts.Authentication;
+
+public interface ISignInService
+{
+    Task Logout(bool fromAllDevices);
+}

@@ -1,0 +1,6 @@
+namespace EvriLix.Shared.Contracts.Core;
+
+public interface IDebugService
+{
+    Task OnUnlock();
+}

@@ -1,0 +1,6 @@
+namespace EvriLix.Shared.Contracts.Core;
+
+public interface ISpecialDirsHandler
+{
+    Task Initialize();
+}

@@ -1,0 +1,6 @@
+namespace EvriLix.Shared.Contracts.FileSystem;
+
+public interface IFileSystemChangeWatcher
+{
+    void StartWatchingRoot();
+}

@@ -1,0 +1,6 @@
+namespace EvriLix.Shared.Contracts.FileTreeManager;
+
+public interface IFileTreeManager
+{
+    Task LoadTree();
+}

@@ -1,0 +1,6 @@
+namespace EvriLix.Shared.Contracts;
+
+public interface IInitChain
+{
+    Task Init(CancellationToken cancellationToken);
+}

@@ -1,0 +1,6 @@
+namespace EvriLix.Shared.Contracts;
+
+public interface IPathHashConverter
+{
+    string GetHashedPath(string path);
+}

@@ -1,0 +1,6 @@
+namespace EvriLix.Shared.Contracts.JobsModule;
+
+public interface IJobManager
+{
+    Task Start();
+}

@@ -1,0 +1,6 @@
+namespace EvriLix.Shared.Contracts.Migration;
+
+public interface IMigrationRetryService
+{
+    Task TryRunIfNeeded(CancellationToken cancellationToken);
+}

@@ -1,0 +1,6 @@
+namespace EvriLix.Shared.Contracts.Migration;
+
+public interface IMigrationService
+{
+    Task StartMigration(CancellationToken cancellationToken);
+}

@@ -1,0 +1,6 @@
+namespace EvriLix.Shared.Contracts.SyncEngine;
+
+public interface ISyncEngineManager
+{
+    Task Start();
+}

@@ -1,0 +1,6 @@
+namespace EvriLix.Shared.Contracts.UI;
+
+public interface IDebugMenu
+{
+    void Show();
+}

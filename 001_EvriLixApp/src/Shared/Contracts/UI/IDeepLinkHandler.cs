@@ -1,0 +1,6 @@
+namespace EvriLix.Shared.Contracts.UI;
+
+public interface IDeepLinkHandler
+{
+    Task ProcessDeepLink(string deepLink);
+}

@@ -1,0 +1,7 @@
+namespace EvriLix.Shared.Contracts.UI;
+
+public interface IMainWindowService
+{
+    void InitializeWindow();
+    void ShowWindow();
+}

@@ -1,0 +1,6 @@
+namespace EvriLix.Shared.Contracts.V4;
+
+public interface ISyncProviderStateService
+{
+    Task Start();
+}

@@ -1,0 +1,6 @@
+namespace EvriLix.Shared.Contracts.VaultManager;
+
+public interface ILockerInformationLogger
+{
+    Task LogInformation(CancellationToken cancellationToken);
+}

@@ -1,0 +1,6 @@
+namespace EvriLix.Shared.Data.Analytics;
+
+public enum AnalyticsEvent
+{
+    ApplicationStarted,
+}

@@ -1,0 +1,7 @@
+namespace EvriLix.Shared.Data.Enums;
+
+public enum AppState
+{
+    NormalMode,
+    LocalMigrationMode,
+}

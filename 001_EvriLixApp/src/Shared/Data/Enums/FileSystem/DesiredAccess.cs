@@ -1,0 +1,6 @@
+namespace EvriLix.Shared.Data.Enums.FileSystem;
+
+public enum DesiredAccess
+{
+    None,
+}

@@ -1,0 +1,6 @@
+namespace EvriLix.Shared.Data.Enums;
+
+public enum SyncState
+{
+    MakeAvailableOffline,
+}

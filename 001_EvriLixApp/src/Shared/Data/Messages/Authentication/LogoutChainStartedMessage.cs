@@ -1,0 +1,5 @@
+using MediatR;
+
+namespace EvriLix.Shared.Data.Messages.Authentication;
+
+public class LogoutChainStartedMessage : INotification;

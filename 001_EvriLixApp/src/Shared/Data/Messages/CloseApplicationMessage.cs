@@ -1,0 +1,5 @@
+using MediatR;
+
+namespace EvriLix.Shared.Data.Messages;
+
+public class CloseApplicationMessage : INotification;
