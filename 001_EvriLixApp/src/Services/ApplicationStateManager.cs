@@ -7,13 +7,12 @@ using Microsoft.Extensions.Logging;
 namespace EvriLix.App.Services;
 
 /// <summary>
-/// Keeps the app state, which no chain has set at first, and the sync states that are on.
+/// Keeps the app state, which no chain has set at first, and logs the sync states turned on and off.
 /// </summary>
 internal class ApplicationStateManager : IApplicationStateManager
 {
     private readonly IMediator _mediator;
     private readonly ILogger<ApplicationStateManager> _logger;
-    private readonly HashSet<SyncState> _activeSyncStates = [];
     private AppState? _state;
 
     public ApplicationStateManager(IMediator mediator, ILogger<ApplicationStateManager> logger)
@@ -24,14 +23,6 @@ internal class ApplicationStateManager : IApplicationStateManager
 
     public Task ChangeSyncState(SyncState syncState, bool active = true)
     {
-        if (active)
-        {
-            _activeSyncStates.Add(syncState);
-        }
-        else
-        {
-            _activeSyncStates.Remove(syncState);
-        }
         _logger.LogInformation("Sync state {SyncState} turned {OnOff}", syncState, active ? "on" : "off");
         return Task.CompletedTask;
     }

@@ -1,4 +1,3 @@
-using System.IO;
 using EvriLix.App.Models;
 using EvriLix.App.Services;
 using EvriLix.App.Services.LaunchArguments;
