@@ -1,6 +1,6 @@
 // Stand-in for the migration module's mode resolver: it reads the account's migration state again and,
-// when that now calls for another startup chain than the running one, starts the program anew and
-// closes this one.
+// when that now calls for another startup chain than the running one, closes this program and, once it
+// has exited and stopped listening for later launches, starts it anew.
 using System.Diagnostics;
 using EvriLix.App.Services.Chains;
 using EvriLix.Shared.Contracts.Migration;
@@ -38,7 +38,7 @@ internal class MigrationModeResolver : IMigrationModeResolver
 
         _logger.LogInformation("Migration state {State} needs another startup chain: restarting", state);
         await _mediator.Publish(new CloseApplicationMessage(), cancellationToken);
-        Process.Start(WinFormsApplication.ExecutablePath);
+        AppDomain.CurrentDomain.ProcessExit += (_, _) => Process.Start(WinFormsApplication.ExecutablePath);
         return true;
     }
 }

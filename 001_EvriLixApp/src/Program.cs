@@ -43,7 +43,8 @@ internal static class Program
             services.GetRequiredService<IMainThreadScheduler>();
             services.GetRequiredService<IMainWindowService>().InitializeWindow();
             services.GetRequiredService<ILaunchArgsWatcher>().StartWatching();
-            _ = RunInitChain(services);
+            // Runs once the loop below runs, so that CloseApplicationMessage can end it.
+            application.Dispatcher.BeginInvoke(new Action(() => _ = RunInitChain(services)));
 
             // Ends on Quit or on CloseApplicationMessage.
             WinFormsApplication.Run();
