@@ -57,6 +57,7 @@ public sealed class NotifyIconWrapper : IDisposable
     public void ChangeTrayIcon(AppState state)
     {
         using var stream = new MemoryStream(state.ToTrayIcon());
+        using var previousIcon = _notifyIcon.Icon;
         _notifyIcon.Icon = new Icon(stream);
     }
 

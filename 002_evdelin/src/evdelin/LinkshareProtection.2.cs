@@ -3,7 +3,7 @@ namespace evdelin;
 /// <summary>
 /// Integer values cross to the native core; keep member order.
 /// </summary>
-public enum LinkshareProtection
+public enum LinkshareProtectionLevel
 {
 	Secret,
 	SecretAndPassword
