@@ -4,15 +4,15 @@ namespace evdelin
     {
         private readonly vc.cppcli.detail.CppRefHandle _cppRefHandle;
 
-        public void Destroy()
+        public void NoOp()
         {
         }
 
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // The native handle is released only on an explicit Dispose call; the false path
             // leaves it untouched.
-            if (A_0)
+            if (disposing)
             {
                 ((global::System.IDisposable)this._cppRefHandle).Dispose();
             }

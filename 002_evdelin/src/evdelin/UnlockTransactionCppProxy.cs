@@ -5,7 +5,7 @@ namespace evdelin {
     /// <summary>
     /// Owns a native transaction reference, and Dispose releases it.
     /// </summary>
-    internal partial class UnlockTransactionCppProxy : UnlockTransaction, IDisposable {
+    internal class UnlockTransactionCppProxy : UnlockTransaction, IDisposable {
         private readonly coj _cppRefHandle;
         public void NoOp() {
         }

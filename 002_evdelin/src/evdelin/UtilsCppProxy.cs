@@ -7,13 +7,13 @@ internal class UtilsCppProxy : Utils, IDisposable
 {
 	private readonly det _cppRefHandle;
 
-	public void Release()
+	public void NoOp()
 	{
 	}
 
-	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			((IDisposable)_cppRefHandle).Dispose();
 		}

@@ -21,7 +21,7 @@ namespace ralveria {
     }
     internal partial class LinkshareCppProxy : Linkshare, System.IDisposable {
         private readonly vc.cppcli.LinkshareRef _cppRefHandle;
-        public void link_share_r__f_() {
+        public void NoOp() {
         }
         /// <summary>
         /// The native handle is released only on an explicit Dispose call, never from a finalizer

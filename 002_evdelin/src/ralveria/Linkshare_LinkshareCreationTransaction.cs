@@ -23,7 +23,7 @@ namespace ralveria {
     }
     internal partial class LinkshareCreationTransactionCppProxy : LinkshareCreationTransaction, System.IDisposable {
         private readonly vc.cppcli.LinkshareCreationTransactionRef _cppRefHandle;
-        public void link_share_creation_transaction_r__f_() {
+        public void NoOp() {
         }
         /// <summary>
         /// The handle is freed only when disposing is true; finalizer calls leave it untouched.

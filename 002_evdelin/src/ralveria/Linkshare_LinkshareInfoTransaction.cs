@@ -23,7 +23,7 @@ namespace ralveria {
     }
     internal partial class LinkshareInfoTransactionCppProxy : LinkshareInfoTransaction, System.IDisposable {
         private readonly vc.cppcli.LinkshareInfoTransactionRef _cppRefHandle;
-        public void link_share_info_transaction_r__f_() {
+        public void NoOp() {
         }
         /// <summary>
         /// Only the managed dispose path releases the native handle.

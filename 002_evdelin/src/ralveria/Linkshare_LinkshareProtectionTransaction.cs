@@ -24,7 +24,7 @@ namespace ralveria {
     }
     internal partial class LinkshareProtectionTransactionCppProxy : LinkshareProtectionTransaction, System.IDisposable {
         private readonly vc.cppcli.LinkshareProtectionTransactionRef _cppRefHandle;
-        public void link_share_protection_transaction_r__f_() {
+        public void NoOp() {
         }
         /// <summary>
         /// With disposing false, nothing is freed here, so the native handle is never touched from

@@ -23,7 +23,7 @@ namespace ralveria {
     }
     internal partial class LinkshareUnlockTransactionCppProxy : LinkshareUnlockTransaction, System.IDisposable {
         private readonly vc.cppcli.LinkshareUnlockTransactionRef _cppRefHandle;
-        public void link_share_unlock_transaction_r__f_() {
+        public void NoOp() {
         }
         /// <summary>
         /// The native reference is freed only on the explicit dispose path.

@@ -1,8 +1,0 @@
-namespace evdelin;
-
-internal partial class UnlockTransactionCppProxy
-{
-	public void Release()
-	{
-	}
-}
