@@ -9,15 +9,8 @@ namespace evdelin {
         /// Returns null when the native value's first 64-bit word is zero.
         /// </summary>
         internal static unsafe LinkshareInfoTransaction FromCppOpt(std.bkk* cpp) {
-            bool ret0;
             // A zero word is treated as an empty slot.
             if (*(long*)cpp == 0) {
-                ret0 = false;
-            }
-            else {
-                ret0 = true;
-            }
-            if (!ret0) {
                 return null;
             }
             return Module1.tnt(cpp);

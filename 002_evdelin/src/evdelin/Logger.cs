@@ -19,15 +19,8 @@ namespace evdelin {
         /// Returns null when the native value's first 64-bit word is zero.
         /// </summary>
         internal static unsafe Logger FromCppOpt(std.bxm* cpp) {
-            bool ret0;
             // A zero word means no native logger is present.
             if (*(long*)cpp == 0) {
-                ret0 = false;
-            }
-            else {
-                ret0 = true;
-            }
-            if (!ret0) {
                 return null;
             }
             return Module1.ufs(cpp);

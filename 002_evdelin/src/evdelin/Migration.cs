@@ -5,14 +5,7 @@ namespace evdelin {
         /// the caller gets null.
         /// </summary>
         internal static unsafe Migration FromCppOpt(std.bze* cpp) {
-            bool ret0;
             if (*(long*)cpp == 0) {
-                ret0 = false;
-            }
-            else {
-                ret0 = true;
-            }
-            if (!ret0) {
                 return null;
             }
             return Module1.ujb(cpp);

@@ -7,21 +7,11 @@ namespace evdelin
         public abstract void AttachProgressListener(evdelin.ProgressListener listener);
         internal static unsafe evdelin.OptionalNodeTransaction FromCppOpt(std.OptionalNodeTransactionPtr* cpp)
         {
-            int num;
             // The first eight bytes hold the native pointer; zero means no transaction, and
             // callers get null rather than a proxy.
-            if (*(long*)cpp != 0)
+            if (*(long*)cpp == 0)
             {
-                num = 1;
-            }
-            else
-            {
-                num = 0;
-            }
-
-            if (num == 0)
-            {
-                return default(evdelin.OptionalNodeTransaction);
+                return null;
             }
 
             return evdelin.CppInterop.CreateOptionalNodeTransactionProxy(cpp);

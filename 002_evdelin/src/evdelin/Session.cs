@@ -5,14 +5,7 @@ namespace evdelin {
         /// caller gets null.
         /// </summary>
         internal static unsafe Session FromCppOpt(std.coi* cpp) {
-            bool ret0;
             if (*(long*)cpp == 0) {
-                ret0 = false;
-            }
-            else {
-                ret0 = true;
-            }
-            if (!ret0) {
                 return null;
             }
             return Module1.vre(cpp);

@@ -31,14 +31,11 @@ namespace ralveria {
             this._deletionType = deletionType;
         }
         public override string ToString() {
-            ralveria.Node __cs_tmpNode = _node;
-            long __cs_tmpDeletedAt = _deletedAt;
-            ralveria.DeletionType __cs_tmpDeletionType = _deletionType;
-            string __cs_retString = System.String.Format("DeletedNode {{Node{0}, DeletedAt{1}, DeletionType{2}}}", __cs_tmpNode, __cs_tmpDeletedAt, __cs_tmpDeletionType);
+            var str = System.String.Format("DeletedNode {{Node{0}, DeletedAt{1}, DeletionType{2}}}", _node, _deletedAt, _deletionType);
             // KeepAlive after formatting keeps this object reachable until the string is built, so
             // a finalizer cannot release state while ToString still reads the fields.
             System.GC.KeepAlive(this);
-            return __cs_retString;
+            return str;
         }
     }
 }

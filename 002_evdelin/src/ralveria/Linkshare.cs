@@ -9,8 +9,7 @@ namespace ralveria {
         internal static unsafe ralveria.Linkshare FromCppOpt(melranex.locker.bindings.Linkshare* cpp) {
             // The first eight bytes of the native object are read as a long; zero means an empty
             // slot, which maps to null instead of a managed wrapper.
-            bool __cs_condFalse = (*((long*)cpp)) == 0L;
-            return __cs_condFalse ? default(ralveria.Linkshare) : vc.cppcli.LinkshareTypeMarshaller.ToManaged(cpp);
+            return *(long*)cpp == 0L ? null : vc.cppcli.LinkshareTypeMarshaller.ToManaged(cpp);
         }
         /// <summary>
         /// Delegates to the optional form, so it can also return null.

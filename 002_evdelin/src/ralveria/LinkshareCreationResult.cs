@@ -28,11 +28,9 @@ namespace ralveria {
         /// so the secret is not written into the text.
         /// </summary>
         public override string ToString() {
-            ralveria.Uuid __cs_tmpLinkshareId = _linkshareId;
-            byte[] __cs_tmpLinkSecret = _linkSecret;
-            string __cs_retString = System.String.Format("LinkshareCreationResult {{LinkshareId{0}, LinkSecret{1}}}", __cs_tmpLinkshareId, __cs_tmpLinkSecret);
+            var str = System.String.Format("LinkshareCreationResult {{LinkshareId{0}, LinkSecret{1}}}", _linkshareId, _linkSecret);
             System.GC.KeepAlive(this);
-            return __cs_retString;
+            return str;
         }
     }
 }

@@ -31,14 +31,11 @@ namespace ralveria {
             this._secureCode = secureCode;
         }
         public override string ToString() {
-            byte[] __cs_tmpLinkSecret = _linkSecret;
-            long __cs_tmpExpirationDate = _expirationDate;
-            byte[] __cs_tmpSecureCode = _secureCode;
             // The arrays are formatted by type name only, so neither the secret nor the code
             // appears in the output.
-            string __cs_retString = System.String.Format("LinkshareInfo {{LinkSecret{0}, ExpirationDate{1}, SecureCode{2}}}", __cs_tmpLinkSecret, __cs_tmpExpirationDate, __cs_tmpSecureCode);
+            var str = System.String.Format("LinkshareInfo {{LinkSecret{0}, ExpirationDate{1}, SecureCode{2}}}", _linkSecret, _expirationDate, _secureCode);
             System.GC.KeepAlive(this);
-            return __cs_retString;
+            return str;
         }
     }
 }

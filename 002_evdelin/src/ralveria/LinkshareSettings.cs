@@ -41,15 +41,11 @@ namespace ralveria {
             this._environment = environment;
         }
         public override string ToString() {
-            ralveria.Uuid __cs_tmpLinkshareId = _linkshareId;
-            byte[] __cs_tmpLinkSecret = _linkSecret;
-            byte[] __cs_tmpSecureCode = _secureCode;
-            ralveria.Environment __cs_tmpEnvironment = _environment;
             // The secret and code arrays format as their type name, so the text can be logged
             // without exposing their bytes.
-            string __cs_retString = System.String.Format("LinkshareSettings {{LinkshareId{0}, LinkSecret{1}, SecureCode{2}, Environment{3}}}", __cs_tmpLinkshareId, __cs_tmpLinkSecret, __cs_tmpSecureCode, __cs_tmpEnvironment);
+            var str = System.String.Format("LinkshareSettings {{LinkshareId{0}, LinkSecret{1}, SecureCode{2}, Environment{3}}}", _linkshareId, _linkSecret, _secureCode, _environment);
             System.GC.KeepAlive(this);
-            return __cs_retString;
+            return str;
         }
     }
 }

@@ -24,12 +24,10 @@ namespace ralveria {
             this._secureCode = secureCode;
         }
         public override string ToString() {
-            long __cs_tmpExpirationDate = _expirationDate;
-            byte[] __cs_tmpSecureCode = _secureCode;
             // Arrays format as their type name, so the code's bytes are not printed.
-            string __cs_retString = System.String.Format("LinkshareSpec {{ExpirationDate{0}, SecureCode{1}}}", __cs_tmpExpirationDate, __cs_tmpSecureCode);
+            var str = System.String.Format("LinkshareSpec {{ExpirationDate{0}, SecureCode{1}}}", _expirationDate, _secureCode);
             System.GC.KeepAlive(this);
-            return __cs_retString;
+            return str;
         }
     }
 }

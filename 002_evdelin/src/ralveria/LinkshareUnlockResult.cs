@@ -23,12 +23,10 @@ namespace ralveria {
             this._expirationDate = expirationDate;
         }
         public override string ToString() {
-            ralveria.Uuid __cs_tmpJournalId = _journalId;
-            long __cs_tmpExpirationDate = _expirationDate;
             // Only the id and expiry are formatted; this type holds no byte arrays.
-            string __cs_retString = System.String.Format("LinkshareUnlockResult {{JournalId{0}, ExpirationDate{1}}}", __cs_tmpJournalId, __cs_tmpExpirationDate);
+            var str = System.String.Format("LinkshareUnlockResult {{JournalId{0}, ExpirationDate{1}}}", _journalId, _expirationDate);
             System.GC.KeepAlive(this);
-            return __cs_retString;
+            return str;
         }
     }
 }

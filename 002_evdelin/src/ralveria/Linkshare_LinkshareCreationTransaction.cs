@@ -14,8 +14,7 @@ namespace ralveria {
         public abstract void AttachProgressListener(ralveria.ProgressListener listener);
         internal static unsafe ralveria.LinkshareCreationTransaction FromCppOpt(melranex.locker.bindings.LinkshareCreationTransaction* cpp) {
             // A zero first word marks an absent native transaction, which becomes null here.
-            bool __cs_condFalse = (*((long*)cpp)) == 0L;
-            return __cs_condFalse ? default(ralveria.LinkshareCreationTransaction) : vc.cppcli.LinkshareCreationTransactionMarshaller.ToManaged(cpp);
+            return *(long*)cpp == 0L ? null : vc.cppcli.LinkshareCreationTransactionMarshaller.ToManaged(cpp);
         }
         internal static unsafe ralveria.LinkshareCreationTransaction FromCpp(melranex.locker.bindings.LinkshareCreationTransaction* cpp) {
             return LinkshareCreationTransaction.FromCppOpt(cpp);

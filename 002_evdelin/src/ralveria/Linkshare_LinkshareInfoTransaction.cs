@@ -14,8 +14,7 @@ namespace ralveria {
         public abstract void AttachProgressListener(ralveria.ProgressListener listener);
         internal static unsafe ralveria.LinkshareInfoTransaction FromCppOpt(melranex.locker.bindings.LinkshareInfoTransaction* cpp) {
             // An all-zero leading word means no native object exists, so callers get null.
-            bool __cs_condFalse = (*((long*)cpp)) == 0L;
-            return __cs_condFalse ? default(ralveria.LinkshareInfoTransaction) : vc.cppcli.LinkshareInfoTransactionMarshaller.ToManaged(cpp);
+            return *(long*)cpp == 0L ? null : vc.cppcli.LinkshareInfoTransactionMarshaller.ToManaged(cpp);
         }
         internal static unsafe ralveria.LinkshareInfoTransaction FromCpp(melranex.locker.bindings.LinkshareInfoTransaction* cpp) {
             return LinkshareInfoTransaction.FromCppOpt(cpp);

@@ -15,8 +15,7 @@ namespace ralveria {
         internal static unsafe ralveria.LinkshareProtectionTransaction FromCppOpt(melranex.locker.bindings.LinkshareProtectionTransaction* cpp) {
             // A zero first word means the native transaction is absent, so this returns null
             // instead of calling the marshaller.
-            bool __cs_condFalse = (*((long*)cpp)) == 0L;
-            return __cs_condFalse ? default(ralveria.LinkshareProtectionTransaction) : vc.cppcli.LinkshareProtectionTransactionMarshaller.ToManaged(cpp);
+            return *(long*)cpp == 0L ? null : vc.cppcli.LinkshareProtectionTransactionMarshaller.ToManaged(cpp);
         }
         internal static unsafe ralveria.LinkshareProtectionTransaction FromCpp(melranex.locker.bindings.LinkshareProtectionTransaction* cpp) {
             return LinkshareProtectionTransaction.FromCppOpt(cpp);

@@ -14,8 +14,7 @@ namespace ralveria {
         public abstract void AttachProgressListener(ralveria.ProgressListener listener);
         internal static unsafe ralveria.LinkshareUnlockTransaction FromCppOpt(melranex.locker.bindings.LinkshareUnlockTransaction* cpp) {
             // A zero first word is how an empty native transaction is signalled; it maps to null.
-            bool __cs_condFalse = (*((long*)cpp)) == 0L;
-            return __cs_condFalse ? default(ralveria.LinkshareUnlockTransaction) : vc.cppcli.LinkshareUnlockTransactionMarshaller.ToManaged(cpp);
+            return *(long*)cpp == 0L ? null : vc.cppcli.LinkshareUnlockTransactionMarshaller.ToManaged(cpp);
         }
         internal static unsafe ralveria.LinkshareUnlockTransaction FromCpp(melranex.locker.bindings.LinkshareUnlockTransaction* cpp) {
             return LinkshareUnlockTransaction.FromCppOpt(cpp);
